@@ -1,0 +1,147 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using fViews.Models;
+using System.Data.Entity;
+
+namespace fViews.Controllers
+{
+    public class AdminController : Controller
+    {
+          DatabaseEntities1 de = new DatabaseEntities1();
+        // GET: Admin
+        public ActionResult Index()
+        {
+           
+            return View();
+        }
+        public ActionResult AdminLogin()
+        
+        {
+          
+            return View();
+        }
+        public ActionResult alog(Client c)
+        {
+           
+            try { 
+            if (c.cFname.Equals("siteadmin") && c.pssword.Equals("ADMIN_PASSWORD_PLACEHOLDER")){
+                    return RedirectToAction("Admin");
+                }
+            }
+            catch (Exception ex)
+            {
+                return RedirectToAction("AdminLogin");
+            }
+            return RedirectToAction("AdminLogin");
+
+        }
+        public ActionResult Admin()
+        {
+            return View();
+
+        }
+        public ActionResult ViewAllClints()
+        {
+            return View(de.Clients.ToList());
+
+        }
+        public ActionResult ViewAllLancers()
+        {
+            return View(de.Lancers.ToList());
+
+        }
+        public ActionResult AddClints()
+        {
+            return View();
+        }
+        public ActionResult Add(Client c)
+        {
+            HttpPostedFileBase file = Request.Files[0];
+            file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+            string fileName1 = Path.GetFileName(file.FileName);
+            string path = fileName1.ToString();
+            c.path = path;
+            try
+            {
+               
+                de.Clients.Add(c);
+                de.SaveChanges();
+                return RedirectToAction("ViewAllClints");
+            }
+            catch (Exception ex)
+            {
+                return View("Details");
+            }
+        }
+        public ActionResult AddLancer()
+        {
+            return View();
+        }
+        public ActionResult AddLan(Lancer s)
+        {
+            HttpPostedFileBase file = Request.Files[0];
+            file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+            string fileName1 = Path.GetFileName(file.FileName);
+            string path = fileName1.ToString();
+            s.path = path;
+            try
+            {
+
+                de.Lancers.Add(s);
+                de.SaveChanges();
+                return RedirectToAction("ViewAllLancers");
+            }
+            catch (Exception ex)
+            {
+                return View("Details");
+            }
+        }
+        public ActionResult Search(Client c)
+        {
+            ArrayList list = new ArrayList();
+            Lancer det = new Lancer();
+            List<Lancer> dk= new List<Lancer>();
+            dk= de.Lancers.Where(x => x.lDname.Contains(c.cDname)).ToList();
+            if (dk == null)
+            {
+                return RedirectToAction("Index", "Home");
+
+            }
+            return View("sProfiles", dk);
+       
+        }
+        public ActionResult sProfiles(ArrayList list)
+        {
+            return View(list);
+        }
+        public ActionResult RemoveClints()
+        {
+        
+            return View(de.Clients.ToList());
+        }
+        public ActionResult rClient(int id)
+        {
+            Client cdetail12 = de.Clients.First(it => it.cId == id);
+            de.Clients.Remove(cdetail12);
+            de.SaveChanges();
+            return RedirectToAction("RemoveClints");
+        }
+        public ActionResult rLancer(int id)
+        {
+            Lancer ld = de.Lancers.First(it => it.lId == id);
+            de.Lancers.Remove(ld);
+            de.SaveChanges();
+            return RedirectToAction("RemoveLancer");
+        }
+        public ActionResult RemoveLancer()
+        {
+
+            return View(de.Lancers.ToList());
+        }
+    }
+}

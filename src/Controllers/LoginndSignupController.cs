@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using fViews.Models;
+namespace fViews.Controllers
+{
+    public class LoginndSignupController : Controller
+    {
+        public static string name;
+        DatabaseEntities1 de = new DatabaseEntities1();
+        // GET: LoginndSignup
+        public ActionResult Index()
+        {
+            return View();
+        }
+        public ActionResult Login()
+        {
+            return View();
+        }
+        public ActionResult LoginLancer()
+        {
+            return View();
+        }
+        public ActionResult Signup()
+        {
+            return View();
+        }
+        public ActionResult Add(Client c)
+        {
+            Client cdetail = new Client();
+           
+            HttpPostedFileBase file = Request.Files[0];
+            file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+            string fileName1 = Path.GetFileName(file.FileName);
+            string path = fileName1.ToString();
+            c.path = path;
+            try
+            {
+                de.Clients.Add(c);
+                de.SaveChanges();
+                cdetail = de.Clients.First(m => m.cDname.Equals(c.cDname) && m.pssword.Equals(c.pssword));
+               Session["mysession"] = cdetail;
+                name = cdetail.cDname;
+                return View("cAfterLofinMenu");
+            }
+            catch (Exception ex)
+            {
+                return View("Details");
+            }
+        }
+        public ActionResult AddLancer(Lancer s)
+        {
+            Lancer ncabc = new Lancer();
+            try
+            {
+                HttpPostedFileBase file = Request.Files[0];
+                file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+                string fileName1 = Path.GetFileName(file.FileName);
+                string path = fileName1.ToString();
+                s.path = path;
+                de.Lancers.Add(s);
+                de.SaveChanges();
+
+                ncabc = de.Lancers.First(m => m.lDname.Equals(s.lDname) && m.password.Equals(s.password));
+
+
+                Session["mysession1"] = ncabc;
+              
+             
+                return RedirectToAction("LsuccessShowJobs");
+            }
+            catch (Exception ex)
+            {
+                return RedirectToAction("SignupLancer");
+            }
+        }
+        public ActionResult cAfterLofinMenu()
+        {
+            return View();
+
+
+        }
+        public ActionResult PostaJob()
+        {
+            return View();
+        }
+      
+        public ActionResult AddJob(Job j)
+        {
+            de.Jobs.Add(j);
+            de.SaveChanges();
+            return View("cAfterLofinMenu");
+        }
+        public ActionResult Details()
+        {
+            return View();
+        }
+        public ActionResult SignupLancer()
+        {
+            return View();
+        }
+        public ActionResult Logincheck(Client c)
+        {
+            Client cdetail = new Client();
+            try
+            {
+                cdetail = de.Clients.First(m => m.cDname.Equals(c.cDname) && m.pssword.Equals(c.pssword));
+               Session["mysession"] = cdetail;
+                name = cdetail.cDname;
+                return View("cAfterLofinMenu");
+            }
+            catch (Exception ex)
+            {
+
+            }
+
+            return View("loginunSuccess");
+        }
+        public ActionResult LogincheckLancer(Lancer L)
+        {
+
+            Lancer ncabc = new Lancer();
+            try
+            {
+                ncabc= de.Lancers.First(m => m.lDname.Equals(L.lDname) && m.password.Equals(L.password));
+
+
+                Session["mysession1"]= ncabc;
+                return RedirectToAction("LsuccessShowJobs");
+
+            }
+            catch (Exception ex)
+            {
+
+            }
+
+            return View("LsuccessShowJobs");
+        }
+        public ActionResult cLoginsuccess()
+        {
+            return View();
+        }
+        public ActionResult lLoginsuccess()
+        {
+            return View();
+        }
+        public ActionResult loginSuccess()
+        {
+            return View();
+        }
+    
+        public ActionResult loginunSuccess()
+        {
+            return View();
+        }
+        public ActionResult Success()
+        {
+            return View();
+        }
+        public ActionResult Test()
+        {
+            return View(de.Clients.ToList());
+        }
+      
+        public ActionResult LsuccessShowJobs()
+        {
+
+
+            return View();
+        }
+        public ActionResult LviewAllJobs()
+        {
+            return View(de.Jobs.ToList());
+        }
+        public ActionResult Bid()
+        {
+            return View();
+        }
+        public ActionResult SaveBid(Response r)
+        {
+            de.Responses.Add(r);
+            de.SaveChanges();
+            return View("LsuccessShowJobs");
+        }
+        public ActionResult cViewResponse()
+        {
+            string nameofjob = null;
+            try
+            {
+                List<Job> l = de.Jobs.Where(r => r.jPosterName.Equals(name)).ToList();
+                foreach (Job j in l)
+                {
+                    nameofjob = j.jName;
+                }
+                List<Response> l1 = de.Responses.Where(n => n.rJname.Equals(nameofjob)).ToList();
+                return View("cRes",l1);
+
+            }
+            catch (Exception ex)
+            {
+
+            }
+            return View();
+        }
+        public  ActionResult cRes()
+        {
+           
+
+            return View();
+        }
+        public ActionResult cViewPostedJobs()
+        {
+
+            try
+            {
+                List<Job> l = de.Jobs.Where(r => r.jPosterName.Equals(name)).ToList();
+                return View(l);
+
+            }
+            catch (Exception ex)
+            {
+            }
+            return RedirectToAction("NoJobsPosted");
+        }
+        public ActionResult NoJobsPosted()
+        {
+
+            return View();
+        }
+        public ActionResult DpostedJob(int id)
+        {
+           Job d = de.Jobs.First(it => it.Id == id);
+            de.Jobs.Remove(d);
+            de.SaveChanges();
+            return RedirectToAction("cViewPostedJobs");
+        }
+        public ActionResult DestroySession()
+        {
+            Session.Clear();
+            return RedirectToAction("Index","Home");
+        }
+    }
+}
