@@ -62,7 +62,7 @@ namespace fViews.Controllers
         public ActionResult Add(Client c)
         {
             HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+            file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
             string fileName1 = Path.GetFileName(file.FileName);
             string path = fileName1.ToString();
             c.path = path;
@@ -85,7 +85,7 @@ namespace fViews.Controllers
         public ActionResult AddLan(Lancer s)
         {
             HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+            file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
             string fileName1 = Path.GetFileName(file.FileName);
             string path = fileName1.ToString();
             s.path = path;

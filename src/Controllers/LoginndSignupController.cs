@@ -34,7 +34,7 @@ namespace fViews.Controllers
             Client cdetail = new Client();
            
             HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+            file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
             string fileName1 = Path.GetFileName(file.FileName);
             string path = fileName1.ToString();
             c.path = path;
@@ -58,7 +58,7 @@ namespace fViews.Controllers
             try
             {
                 HttpPostedFileBase file = Request.Files[0];
-                file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+                file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
                 string fileName1 = Path.GetFileName(file.FileName);
                 string path = fileName1.ToString();
                 s.path = path;
