@@ -15,7 +15,7 @@ lacks() { ! grep -qF -- "$2" <<< "$1"; }
 id() { sqlite3 $db "$1"; }
 pass=0 fail=0
 t() { if "${@:2}"; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; fi; }
-for i in $(seq 60); do get / > /dev/null && break; sleep 1; done
+for i in $(seq 60); do get / -f > /dev/null && break; sleep 1; done
 
 t "home page links" has "$(get /)" /LoginndSignup/Signup\" /LoginndSignup/Login\" /LoginndSignup/SignupLancer\" /LoginndSignup/LoginLancer\" /BrowsendProfiles/Profiles\" /Admin/AdminLogin\"
 
@@ -48,8 +48,9 @@ t "admin login" has "$(get Admin/alog -d cFname=siteadmin -d pssword=ADMIN_PASSW
 t "admin adds client" has "$(get Admin/Add -F cFname=Cy -F cDname=cy -F "picture=@$pic;filename=t$$a.png")" "(cy)" "/Files/t$$a.png"
 t "admin adds freelancer" has "$(get Admin/AddLan -F lFname=Dee -F lDname=deedee -F "picture=@$pic;filename=t$$b.png")" "(deedee)" "/Files/t$$b.png"
 t "admin pictures land in src/Files" test -f src/Files/t$$a.png -a -f src/Files/t$$b.png
-t "search finds by part of display name" has "$(get Admin/Search -d cDname=bob)" "(bobby)"
-t "search leaves the others out" lacks "$(get Admin/Search -d cDname=bob)" "(deedee)"
+found=$(get Admin/Search -d cDname=bob)
+t "search finds by part of display name" has "$found" "(bobby)"
+t "search leaves the others out" lacks "$found" "(deedee)"
 t "removed client gone" lacks "$(get Admin/rClient/$(id "select cId from Clients where cDname='cy'"))" "(cy)"
 t "removed freelancer gone" lacks "$(get Admin/rLancer/$(id "select lId from Lancers where lDname='deedee'"))" "(deedee)"
 
