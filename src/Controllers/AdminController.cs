@@ -30,6 +30,7 @@ namespace fViews.Controllers
            
             try { 
             if (c.cFname.Equals("siteadmin") && c.pssword.Equals("ADMIN_PASSWORD_PLACEHOLDER")){
+                    Session["admin"] = c.cFname;
                     return RedirectToAction("Admin");
                 }
             }
@@ -39,6 +40,14 @@ namespace fViews.Controllers
             }
             return RedirectToAction("AdminLogin");
 
+        }
+        protected override void OnActionExecuting(ActionExecutingContext filterContext)
+        {
+            string action = filterContext.ActionDescriptor.ActionName;
+            if (Session["admin"] == null && action != "Index" && action != "AdminLogin" && action != "alog")
+            {
+                filterContext.Result = RedirectToAction("AdminLogin");
+            }
         }
         public ActionResult Admin()
         {
@@ -61,13 +70,13 @@ namespace fViews.Controllers
         }
         public ActionResult Add(Client c)
         {
-            HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
-            string fileName1 = Path.GetFileName(file.FileName);
-            string path = fileName1.ToString();
-            c.path = path;
             try
             {
+                HttpPostedFileBase file = Request.Files[0];
+                file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
+                string fileName1 = Path.GetFileName(file.FileName);
+                string path = fileName1.ToString();
+                c.path = path;
                
                 de.Clients.Add(c);
                 de.SaveChanges();
@@ -84,13 +93,13 @@ namespace fViews.Controllers
         }
         public ActionResult AddLan(Lancer s)
         {
-            HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
-            string fileName1 = Path.GetFileName(file.FileName);
-            string path = fileName1.ToString();
-            s.path = path;
             try
             {
+                HttpPostedFileBase file = Request.Files[0];
+                file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
+                string fileName1 = Path.GetFileName(file.FileName);
+                string path = fileName1.ToString();
+                s.path = path;
 
                 de.Lancers.Add(s);
                 de.SaveChanges();

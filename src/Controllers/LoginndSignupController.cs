@@ -10,7 +10,7 @@ namespace fViews.Controllers
 {
     public class LoginndSignupController : Controller
     {
-        public static string name;
+        public string name { get { return Session["name"] as string; } set { Session["name"] = value; } }
         DatabaseEntities1 de = new DatabaseEntities1();
         // GET: LoginndSignup
         public ActionResult Index()
@@ -32,14 +32,13 @@ namespace fViews.Controllers
         public ActionResult Add(Client c)
         {
             Client cdetail = new Client();
-           
-            HttpPostedFileBase file = Request.Files[0];
-            file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
-            string fileName1 = Path.GetFileName(file.FileName);
-            string path = fileName1.ToString();
-            c.path = path;
             try
             {
+                HttpPostedFileBase file = Request.Files[0];
+                file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
+                string fileName1 = Path.GetFileName(file.FileName);
+                string path = fileName1.ToString();
+                c.path = path;
                 de.Clients.Add(c);
                 de.SaveChanges();
                 cdetail = de.Clients.First(m => m.cDname.Equals(c.cDname) && m.pssword.Equals(c.pssword));
@@ -138,7 +137,7 @@ namespace fViews.Controllers
 
             }
 
-            return View("LsuccessShowJobs");
+            return View("loginunSuccess");
         }
         public ActionResult cLoginsuccess()
         {
@@ -188,15 +187,15 @@ namespace fViews.Controllers
         }
         public ActionResult cViewResponse()
         {
-            string nameofjob = null;
+            List<string> nameofjob = new List<string>();
             try
             {
                 List<Job> l = de.Jobs.Where(r => r.jPosterName.Equals(name)).ToList();
                 foreach (Job j in l)
                 {
-                    nameofjob = j.jName;
+                    nameofjob.Add(j.jName);
                 }
-                List<Response> l1 = de.Responses.Where(n => n.rJname.Equals(nameofjob)).ToList();
+                List<Response> l1 = de.Responses.Where(n => nameofjob.Contains(n.rJname)).ToList();
                 return View("cRes",l1);
 
             }
@@ -233,7 +232,7 @@ namespace fViews.Controllers
         }
         public ActionResult DpostedJob(int id)
         {
-           Job d = de.Jobs.First(it => it.Id == id);
+           Job d = de.Jobs.First(it => it.Id == id && it.jPosterName.Equals(name));
             de.Jobs.Remove(d);
             de.SaveChanges();
             return RedirectToAction("cViewPostedJobs");
