@@ -114,14 +114,14 @@ namespace fViews.Controllers
         {
             ArrayList list = new ArrayList();
             Lancer det = new Lancer();
-            List<Lancer> dk= new List<Lancer>();
-            dk= de.Lancers.Where(x => x.lDname.Contains(c.cDname)).ToList();
-            if (dk == null)
+            List<Lancer> lancers= new List<Lancer>();
+            lancers= de.Lancers.Where(x => x.lDname.Contains(c.cDname)).ToList();
+            if (lancers == null)
             {
                 return RedirectToAction("Index", "Home");
 
             }
-            return View("sProfiles", dk);
+            return View("sProfiles", lancers);
        
         }
         public ActionResult sProfiles(ArrayList list)
@@ -135,8 +135,8 @@ namespace fViews.Controllers
         }
         public ActionResult rClient(int id)
         {
-            Client cdetail12 = de.Clients.First(it => it.cId == id);
-            de.Clients.Remove(cdetail12);
+            Client cdetail = de.Clients.First(it => it.cId == id);
+            de.Clients.Remove(cdetail);
             de.SaveChanges();
             return RedirectToAction("RemoveClints");
         }

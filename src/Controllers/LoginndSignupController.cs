@@ -53,7 +53,7 @@ namespace fViews.Controllers
         }
         public ActionResult AddLancer(Lancer s)
         {
-            Lancer ncabc = new Lancer();
+            Lancer ldetail = new Lancer();
             try
             {
                 HttpPostedFileBase file = Request.Files[0];
@@ -64,10 +64,10 @@ namespace fViews.Controllers
                 de.Lancers.Add(s);
                 de.SaveChanges();
 
-                ncabc = de.Lancers.First(m => m.lDname.Equals(s.lDname) && m.password.Equals(s.password));
+                ldetail = de.Lancers.First(m => m.lDname.Equals(s.lDname) && m.password.Equals(s.password));
 
 
-                Session["mysession1"] = ncabc;
+                Session["mysession1"] = ldetail;
               
              
                 return RedirectToAction("LsuccessShowJobs");
@@ -122,13 +122,13 @@ namespace fViews.Controllers
         public ActionResult LogincheckLancer(Lancer L)
         {
 
-            Lancer ncabc = new Lancer();
+            Lancer ldetail = new Lancer();
             try
             {
-                ncabc= de.Lancers.First(m => m.lDname.Equals(L.lDname) && m.password.Equals(L.password));
+                ldetail= de.Lancers.First(m => m.lDname.Equals(L.lDname) && m.password.Equals(L.password));
 
 
-                Session["mysession1"]= ncabc;
+                Session["mysession1"]= ldetail;
                 return RedirectToAction("LsuccessShowJobs");
 
             }
@@ -187,16 +187,16 @@ namespace fViews.Controllers
         }
         public ActionResult cViewResponse()
         {
-            List<string> nameofjob = new List<string>();
+            List<string> jobnames = new List<string>();
             try
             {
-                List<Job> l = de.Jobs.Where(r => r.jPosterName.Equals(name)).ToList();
-                foreach (Job j in l)
+                List<Job> jobs = de.Jobs.Where(r => r.jPosterName.Equals(name)).ToList();
+                foreach (Job j in jobs)
                 {
-                    nameofjob.Add(j.jName);
+                    jobnames.Add(j.jName);
                 }
-                List<Response> l1 = de.Responses.Where(n => nameofjob.Contains(n.rJname)).ToList();
-                return View("cRes",l1);
+                List<Response> responses = de.Responses.Where(n => jobnames.Contains(n.rJname)).ToList();
+                return View("cRes",responses);
 
             }
             catch (Exception ex)
@@ -216,8 +216,8 @@ namespace fViews.Controllers
 
             try
             {
-                List<Job> l = de.Jobs.Where(r => r.jPosterName.Equals(name)).ToList();
-                return View(l);
+                List<Job> jobs = de.Jobs.Where(r => r.jPosterName.Equals(name)).ToList();
+                return View(jobs);
 
             }
             catch (Exception ex)
