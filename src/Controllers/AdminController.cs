@@ -74,9 +74,7 @@ namespace fViews.Controllers
             {
                 HttpPostedFileBase file = Request.Files[0];
                 file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
-                string fileName1 = Path.GetFileName(file.FileName);
-                string path = fileName1.ToString();
-                c.path = path;
+                c.path = Path.GetFileName(file.FileName);
                
                 de.Clients.Add(c);
                 de.SaveChanges();
@@ -97,9 +95,7 @@ namespace fViews.Controllers
             {
                 HttpPostedFileBase file = Request.Files[0];
                 file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
-                string fileName1 = Path.GetFileName(file.FileName);
-                string path = fileName1.ToString();
-                s.path = path;
+                s.path = Path.GetFileName(file.FileName);
 
                 de.Lancers.Add(s);
                 de.SaveChanges();
@@ -112,10 +108,7 @@ namespace fViews.Controllers
         }
         public ActionResult Search(Client c)
         {
-            ArrayList list = new ArrayList();
-            Lancer det = new Lancer();
-            List<Lancer> lancers= new List<Lancer>();
-            lancers= de.Lancers.Where(x => x.lDname.Contains(c.cDname)).ToList();
+            List<Lancer> lancers= de.Lancers.Where(x => x.lDname.Contains(c.cDname)).ToList();
             if (lancers == null)
             {
                 return RedirectToAction("Index", "Home");

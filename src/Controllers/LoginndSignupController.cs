@@ -36,9 +36,7 @@ namespace fViews.Controllers
             {
                 HttpPostedFileBase file = Request.Files[0];
                 file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
-                string fileName1 = Path.GetFileName(file.FileName);
-                string path = fileName1.ToString();
-                c.path = path;
+                c.path = Path.GetFileName(file.FileName);
                 de.Clients.Add(c);
                 de.SaveChanges();
                 cdetail = de.Clients.First(m => m.cDname.Equals(c.cDname) && m.pssword.Equals(c.pssword));
@@ -58,9 +56,7 @@ namespace fViews.Controllers
             {
                 HttpPostedFileBase file = Request.Files[0];
                 file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
-                string fileName1 = Path.GetFileName(file.FileName);
-                string path = fileName1.ToString();
-                s.path = path;
+                s.path = Path.GetFileName(file.FileName);
                 de.Lancers.Add(s);
                 de.SaveChanges();
 
